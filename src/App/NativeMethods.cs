@@ -24,5 +24,14 @@ namespace App
 		/// </summary>
 		[DllImport("user32", EntryPoint="PostMessage")]
 		public static extern bool PostMessage(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3);
+
+		/// <summary>
+		/// The low bit of the answer is the toggle state of the key.
+		/// </summary>
+		[DllImport("user32.dll", EntryPoint="GetKeyState")]
+		public static extern short GetKeyState(int p0);
+
+		[DllImport("user32.dll", EntryPoint="keybd_event")]
+		public static extern void keybd_event(byte p0, byte p1, int p2, System.IntPtr p3);
 	}
 }

@@ -2,7 +2,7 @@ using System.Threading;
 
 namespace App
 {
-    public static class Bootstrap
+    public static partial class Bootstrap
     {
         /// <summary>
         /// Readonly, so only a static initialiser or constructor can set it.

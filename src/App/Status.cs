@@ -1,0 +1,11 @@
+namespace ab
+{
+    /// <summary>
+    /// Status of the key that will be hold.
+    /// </summary>
+    public enum Status
+    {
+        On,
+        Off,
+    }
+}
