@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Num_lock___Versions___2.Properties;
 
@@ -7,14 +8,46 @@ namespace App
 {
     public static partial class Bootstrap
     {
+        // Names the mutex and the window message of the program.
+        private const string InstanceName = "Num_lock___Versions___2";
+
+        private static readonly IntPtr BroadcastWindow = new IntPtr(0xFFFF);
+
         [STAThread]
         public static int Main(string[] args)
         {
+            bool createdNew;
+            mutex = new Mutex(true, InstanceName, out createdNew);
+            NativeMethods.RegisteredMessage = NativeMethods.RegisterWindowMessage(InstanceName);
+            if (!createdNew)
+            {
+                // Another instance runs: its main window shows itself on the message.
+                NativeMethods.PostMessage(BroadcastWindow, NativeMethods.RegisteredMessage, IntPtr.Zero, IntPtr.Zero);
+                return ResultCode;
+            }
             if (!ApplyArguments(args))
             {
                 return ResultCode;
             }
             FillAppInfo();
+            if (!GlobalState.GetLicenseIAgree())
+            {
+                if (MessageBox.Show("Do you agree with the license of this software?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    return ResultCode;
+                }
+                GlobalState.SetLicenseIAgree(true);
+                Settings.Default.LicenseIAgree = true;
+                Settings.Default.Save();
+            }
+            if (GlobalState.GetVerbose())
+            {
+                Console.WriteLine("Key: {0}, Status: {1}, Method: {2}, DelayRegularCheck: {3}, DelayCheckAfterKeyChangeBeforeReaction: {4}, DelayPermitFollowingReactions: {5}, SoftwareWindowStyle: {6}",
+                    new KeysConverter().ConvertToString(GlobalState.GetHeldKey()), GlobalState.GetHeldStatus(), GlobalState.GetDetectionMethod(), GlobalState.GetDelayRegularCheck(),
+                    GlobalState.GetDelayCheckAfterKeyChange(), GlobalState.GetDelayPermitFollowing(), GlobalState.GetWindowStyle());
+            }
+            KeyHolder.Start();
+            Application.Run(new MainWindow());
             return ResultCode;
         }
 
