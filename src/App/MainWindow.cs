@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace App
@@ -38,6 +39,8 @@ namespace App
             this.PauseButton.Click += this.OnPauseClick;
             panel.Controls.Add(held);
             panel.Controls.Add(this.PauseButton);
+            panel.Controls.Add(ImageButton("About", Resources2.ButtonAbout, delegate { this.ShowAbout(); }));
+            panel.Controls.Add(ImageButton("Help", Resources2.ButtonHelp, delegate { MessageBox.Show(this, new CommandLine.Parser().GetHelpText(new KeyHoldOptions()), AppInfo.Title); }));
             this.Controls.Add(panel);
             this.trayIcon.Text = AppInfo.Title;
             this.trayIcon.Visible = style != AppInfo.WindowStyle.Hidden;
@@ -72,6 +75,41 @@ namespace App
             this.Show();
             NativeMethods.ShowWindow(this.Handle, ShowWindowRestore);
             NativeMethods.SetForegroundWindow(this.Handle);
+        }
+
+        private static Button ImageButton(string text, Image image, EventHandler click)
+        {
+            Button button = new Button();
+            button.AutoSize = true;
+            button.Text = text;
+            button.Image = image;
+            button.TextImageRelation = TextImageRelation.ImageBeforeText;
+            button.Click += click;
+            return button;
+        }
+
+        // A small modal window with the program's details.
+        private void ShowAbout()
+        {
+            using (Form about = new Form())
+            {
+                about.Text = "About " + AppInfo.Title;
+                about.AutoSize = true;
+                about.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+                about.FormBorderStyle = FormBorderStyle.FixedDialog;
+                FlowLayoutPanel panel = new FlowLayoutPanel();
+                panel.AutoSize = true;
+                PictureBox image = new PictureBox();
+                image.Image = Resources2.ImageAbout0;
+                image.SizeMode = PictureBoxSizeMode.AutoSize;
+                Label details = new Label();
+                details.AutoSize = true;
+                details.Text = string.Join("\n", AppInfo.Title, "Version " + AppInfo.ProductVersion, AppInfo.Company, AppInfo.Copyright, AppInfo.Description, "Released " + GlobalState.ReleaseDate.ToShortDateString());
+                panel.Controls.Add(image);
+                panel.Controls.Add(details);
+                about.Controls.Add(panel);
+                about.ShowDialog(this);
+            }
         }
 
         private void OnPauseClick(object sender, EventArgs e)

@@ -40,6 +40,13 @@ namespace App
                 Settings.Default.LicenseIAgree = true;
                 Settings.Default.Save();
             }
+            if (!GlobalState.GetNoWizard())
+            {
+                using (Wizard wizard = new Wizard())
+                {
+                    wizard.ShowDialog();
+                }
+            }
             if (GlobalState.GetVerbose())
             {
                 Console.WriteLine("Key: {0}, Status: {1}, Method: {2}, DelayRegularCheck: {3}, DelayCheckAfterKeyChangeBeforeReaction: {4}, DelayPermitFollowingReactions: {5}, SoftwareWindowStyle: {6}",
