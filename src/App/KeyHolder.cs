@@ -11,6 +11,9 @@ namespace App
     /// </summary>
     internal static class KeyHolder
     {
+        // keybd_event flag of a key that goes up.
+        private const int KeyEventUp = 2;
+
         // Set by the pause button of the main window; while it is true nothing is pressed.
         public static volatile bool Paused;
 
@@ -65,7 +68,5 @@ namespace App
                 Console.WriteLine("Pressed " + new KeysConverter().ConvertToString(key) + " to hold it " + GlobalState.GetHeldStatus() + ".");
             }
         }
-
-        private const int KeyEventUp = 2;
     }
 }
