@@ -39,8 +39,8 @@ namespace App
             this.PauseButton.Click += this.OnPauseClick;
             panel.Controls.Add(held);
             panel.Controls.Add(this.PauseButton);
-            panel.Controls.Add(ImageButton("About", Resources2.ButtonAbout, delegate { this.ShowAbout(); }));
-            panel.Controls.Add(ImageButton("Help", Resources2.ButtonHelp, delegate { MessageBox.Show(this, new CommandLine.Parser().GetHelpText(new KeyHoldOptions()), AppInfo.Title); }));
+            panel.Controls.Add(ImageButton("About", Resources.ButtonAbout, delegate { this.ShowAbout(); }));
+            panel.Controls.Add(ImageButton("Help", Resources.ButtonHelp, delegate { MessageBox.Show(this, new CommandLine.Parser().GetHelpText(new KeyHoldOptions()), AppInfo.Title); }));
             this.Controls.Add(panel);
             this.trayIcon.Text = AppInfo.Title;
             this.trayIcon.Visible = style != AppInfo.WindowStyle.Hidden;
@@ -100,7 +100,7 @@ namespace App
                 FlowLayoutPanel panel = new FlowLayoutPanel();
                 panel.AutoSize = true;
                 PictureBox image = new PictureBox();
-                image.Image = Resources2.ImageAbout0;
+                image.Image = Resources.ImageAbout0;
                 image.SizeMode = PictureBoxSizeMode.AutoSize;
                 Label details = new Label();
                 details.AutoSize = true;
@@ -120,7 +120,7 @@ namespace App
 
         private void ShowHoldingState()
         {
-            this.Icon = KeyHolder.Paused ? Resources2.IconPaused : Resources2.IconRun;
+            this.Icon = KeyHolder.Paused ? Resources.IconPaused : Resources.IconRun;
             this.trayIcon.Icon = this.Icon;
             this.PauseButton.Text = KeyHolder.Paused ? "Resume" : "Pause";
         }

@@ -45,7 +45,7 @@ namespace App
             table.AutoSize = true;
             table.ColumnCount = 2;
             PictureBox header = new PictureBox();
-            header.Image = Resources2.ImageHeader0;
+            header.Image = Resources.ImageHeader0;
             header.SizeMode = PictureBoxSizeMode.AutoSize;
             table.Controls.Add(header);
             table.SetColumnSpan(header, 2);

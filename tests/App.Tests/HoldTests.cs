@@ -70,12 +70,12 @@ namespace App.Tests
                 Thread.Sleep(300);
 
                 Assert.False(IsNumLockOn());
-                Assert.Equal(Pixel(Resources2.IconPaused), Pixel(window.Icon));
+                Assert.Equal(Pixel(Resources.IconPaused), Pixel(window.Icon));
 
                 window.PauseButton.PerformClick();
 
                 Assert.True(WaitForNumLockOn());
-                Assert.Equal(Pixel(Resources2.IconRun), Pixel(window.Icon));
+                Assert.Equal(Pixel(Resources.IconRun), Pixel(window.Icon));
             }
         }
 

@@ -9,13 +9,13 @@ namespace App
 {
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [DebuggerNonUserCode]
-    internal sealed class Resources2
+    internal sealed class Resources
     {
         private static ResourceManager resourceMan;
 
         private static CultureInfo resourceCulture;
 
-        internal Resources2()
+        internal Resources()
         {
         }
 
@@ -26,7 +26,7 @@ namespace App
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager temp = new ResourceManager("Num_lock___Versions___2.Properties.Resources", typeof(Resources2).Assembly);
+                    ResourceManager temp = new ResourceManager("Num_lock___Versions___2.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
