@@ -26,8 +26,7 @@ namespace App
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager temp = new ResourceManager("Num_lock___Versions___2.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new ResourceManager("Num_lock___Versions___2.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
@@ -50,8 +49,7 @@ namespace App
         {
             get
             {
-                object obj = ResourceManager.GetObject("ButtonAbout", resourceCulture);
-                return (Bitmap)obj;
+                return (Bitmap)ResourceManager.GetObject("ButtonAbout", resourceCulture);
             }
         }
 
@@ -59,8 +57,7 @@ namespace App
         {
             get
             {
-                object obj = ResourceManager.GetObject("ButtonHelp", resourceCulture);
-                return (Bitmap)obj;
+                return (Bitmap)ResourceManager.GetObject("ButtonHelp", resourceCulture);
             }
         }
 
@@ -68,8 +65,7 @@ namespace App
         {
             get
             {
-                object obj = ResourceManager.GetObject("IconPaused", resourceCulture);
-                return (Icon)obj;
+                return (Icon)ResourceManager.GetObject("IconPaused", resourceCulture);
             }
         }
 
@@ -77,8 +73,7 @@ namespace App
         {
             get
             {
-                object obj = ResourceManager.GetObject("IconRun", resourceCulture);
-                return (Icon)obj;
+                return (Icon)ResourceManager.GetObject("IconRun", resourceCulture);
             }
         }
 
@@ -86,8 +81,7 @@ namespace App
         {
             get
             {
-                object obj = ResourceManager.GetObject("ImageAbout0", resourceCulture);
-                return (Bitmap)obj;
+                return (Bitmap)ResourceManager.GetObject("ImageAbout0", resourceCulture);
             }
         }
 
@@ -95,8 +89,7 @@ namespace App
         {
             get
             {
-                object obj = ResourceManager.GetObject("ImageHeader0", resourceCulture);
-                return (Bitmap)obj;
+                return (Bitmap)ResourceManager.GetObject("ImageHeader0", resourceCulture);
             }
         }
     }
