@@ -11,27 +11,27 @@ namespace App
 		public static int PostedMessage;
 
 		[DllImport("user32.dll", EntryPoint="SetForegroundWindow")]
-		public static extern bool SetForegroundWindow(System.IntPtr p0);
+		public static extern bool SetForegroundWindow(System.IntPtr hWnd);
 
 		[DllImport("user32.dll", EntryPoint="ShowWindow")]
-		public static extern bool ShowWindow(System.IntPtr p0, int p1);
+		public static extern bool ShowWindow(System.IntPtr hWnd, int nCmdShow);
 
 		[DllImport("user32", EntryPoint="RegisterWindowMessage")]
-		public static extern int RegisterWindowMessage(string p0);
+		public static extern int RegisterWindowMessage(string lpString);
 
 		/// <summary>
 		/// Queues the message and returns without waiting for it to be handled.
 		/// </summary>
 		[DllImport("user32", EntryPoint="PostMessage")]
-		public static extern bool PostMessage(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3);
+		public static extern bool PostMessage(System.IntPtr hWnd, int msg, System.IntPtr wParam, System.IntPtr lParam);
 
 		/// <summary>
 		/// The low bit of the answer is the toggle state of the key.
 		/// </summary>
 		[DllImport("user32.dll", EntryPoint="GetKeyState")]
-		public static extern short GetKeyState(int p0);
+		public static extern short GetKeyState(int nVirtKey);
 
 		[DllImport("user32.dll", EntryPoint="keybd_event")]
-		public static extern void keybd_event(byte p0, byte p1, int p2, System.IntPtr p3);
+		public static extern void keybd_event(byte bVk, byte bScan, int dwFlags, System.IntPtr dwExtraInfo);
 	}
 }
