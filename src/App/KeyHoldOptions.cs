@@ -1,7 +1,5 @@
 using ab;
-using System.Security.Principal;
 using System.Windows.Forms;
-using Num_lock___Versions___2.Properties;
 
 namespace App
 {
